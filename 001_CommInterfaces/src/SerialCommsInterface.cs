@@ -180,7 +180,7 @@ namespace CommInterfaces
         }
         public UInt16 ReadData(ref Byte[] buffer, UInt16 offset, UInt16 num_bytes)
         {
-            return this.serial_buffer.read(ref buffer, 0, (Int32)num_bytes);
+            return this.serial_buffer.read(ref buffer, (Int32)offset, (Int32)num_bytes);
         }
 
         public void Send(Byte[] buffer)
