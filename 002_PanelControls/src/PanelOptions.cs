@@ -41,6 +41,8 @@ namespace PanelControls
             lblMode.Text = "Operational";
             colorWithAlpha9.Color = Color.LightGreen;
             colorWithAlpha10.Color = Color.LightGreen;
+            // The designer sets "1.0" before attaching txtStepSize_TextChanged.
+            step_size = txtStepSize.Text;
         }
 
         #region BTN_TEXT
@@ -172,8 +174,7 @@ namespace PanelControls
         private void txtStepSize_TextChanged(object sender, EventArgs e)
         {
             // Writing the same text back through StepSize does not raise TextChanged again, so
-            // this cannot loop. The designer sets "1.0" before attaching this handler, so StepSize
-            // stays null until the text is edited or StepSize is set.
+            // this cannot loop. The designer's "1.0" is copied into StepSize by the constructor.
             this.StepSize = txtStepSize.Text;
         }
 
