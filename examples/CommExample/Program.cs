@@ -15,7 +15,7 @@ namespace CommExample
         {
             if (args.Length >= 2 && args[0] == "udp")
             {
-                return Udp(args[1], args, 2);
+                return Udp(args);
             }
             if (args.Length == 3 && args[0] == "serial")
             {
@@ -25,12 +25,12 @@ namespace CommExample
             return 2;
         }
 
-        static int Udp(String remote_ip, String[] texts, Int32 first)
+        static int Udp(String[] args)
         {
             BufferPool pool = new BufferPool();
             UdpPort5025 udp = new UdpPort5025();
             udp.ServerMode = UdpServerMode.UDP_SERVER_REMOTE_IP;
-            udp.RemoteIpAddress = remote_ip;
+            udp.RemoteIpAddress = args[1];
             udp.DataPool = pool;
             udp.Open();
             if (!udp.Connected)
@@ -38,9 +38,9 @@ namespace CommExample
                 Console.WriteLine("not connected");
                 return 1;
             }
-            for (Int32 i = first; i < texts.Length; i++)
+            for (Int32 i = 2; i < args.Length; i++)
             {
-                udp.Send(Encoding.ASCII.GetBytes(texts[i]));
+                udp.Send(Encoding.ASCII.GetBytes(args[i]));
             }
             // Prints what is routed to port 5025 until a second passes with nothing new.
             DateTime quiet_until = DateTime.Now.AddSeconds(1);
