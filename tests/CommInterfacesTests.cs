@@ -42,6 +42,15 @@ namespace Tests
             udp.Open();
             udp.Send(Encoding.ASCII.GetBytes("ping"));
             buffer msg = WaitForMsg(pool, 5025);
+            // A socket failure under the receive thread ends the link instead of the process.
+            ((UdpClient)typeof(CommEthernetUdp)
+                .GetField("_UdpServer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(udp)).Client.Close();
+            for (Int32 i = 0; i < 100 && udp.Connected; i++)
+            {
+                Thread.Sleep(20);
+            }
+            Assert.False(udp.Connected);
             udp.Close();
 
             Assert.NotNull(msg);

@@ -152,7 +152,7 @@ namespace CommInterfaces
             if (comPort.IsOpen)
             {
                 comPort.Close();
-                
+                Connected = false;
             }
 
             comPort.PortName = PortName;
@@ -165,8 +165,7 @@ namespace CommInterfaces
             serial_buffer.clear();
             comPort.Open();
             _bytes_available = 0;
-            // Reached only if comPort.Open succeeds; if it throws, Connected keeps its previous
-            // value.
+            // Reached only if comPort.Open succeeds; if it throws, Connected is false.
             Connected = true;
         }
 

@@ -181,8 +181,8 @@ namespace CommInterfaces
 
 
         /// <summary>
-        /// Loops until Receive fails. If _closing is set, the message is freed and the thread ends;
-        /// any other failure is rethrown as CommInterfaceException on this thread.
+        /// Loops until Receive fails; the message is then freed and the thread ends. A failure while
+        /// _closing is not set also sets Connected to false.
         /// </summary>
         private void Receive()
         {
@@ -197,11 +197,11 @@ namespace CommInterfaces
 
 
                 }
-                catch (Exception ee)
+                catch (Exception)
                 {
                     if (!_closing)
                     {
-                        throw new CommInterfaceException("PluginCommEthernetUdp:Receive", ee);
+                        Connected = false;
                     }
                     _data_pool.free_msg(ref msg);
                     break;
@@ -229,6 +229,7 @@ namespace CommInterfaces
         {
             try
             {
+                _closing = false;
                 InitializeUdpServer();
                 InitializeReceiveThread();
                 Connected = true;
