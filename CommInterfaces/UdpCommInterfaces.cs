@@ -37,7 +37,7 @@ namespace CommInterfaces
 
         UdpClient _UdpServer;
         IPEndPoint _remoteEndPoint;
-        IPEndPoint _locaEndPoint;
+        IPEndPoint _sendEndPoint;
         bool _closing;
 
         Thread _ThreadReceive;
@@ -123,8 +123,7 @@ namespace CommInterfaces
         {
             if (ServerMode == UdpServerMode.UDP_SERVER_BROADCAST)
             {
-                //establish the local endpoint for the socket
-                _locaEndPoint = new IPEndPoint(IPAddress.Broadcast, Port);
+                _sendEndPoint = new IPEndPoint(IPAddress.Broadcast, Port);
                 _remoteEndPoint = new IPEndPoint(IPAddress.Any, Port);
                 _UdpServer = new UdpClient(Port);
                 // Required to send to the broadcast address; without it the send fails with a
@@ -133,7 +132,7 @@ namespace CommInterfaces
             }
             else
             {
-                _locaEndPoint = new IPEndPoint(IPAddress.Parse(RemoteIpAddress), Port);
+                _sendEndPoint = new IPEndPoint(IPAddress.Parse(RemoteIpAddress), Port);
                 _remoteEndPoint = new IPEndPoint(IPAddress.Parse(RemoteIpAddress), Port);
                 _UdpServer = new UdpClient(Port);
             }
@@ -283,7 +282,7 @@ namespace CommInterfaces
                 try
                 {
 
-                    _UdpServer.Send(data, data.Length, _locaEndPoint);
+                    _UdpServer.Send(data, data.Length, _sendEndPoint);
                 }
                 catch (SocketException)
                 {
