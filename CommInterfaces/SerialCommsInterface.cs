@@ -175,11 +175,11 @@ namespace CommInterfaces
         }
         public UInt16 ReadData(ref Byte[] buffer, UInt16 offset)
         {
-            return this.serial_buffer.read(ref buffer, (Int32)offset, this.serial_buffer.Count);
+            return this.serial_buffer.read(ref buffer, offset, this.serial_buffer.Count);
         }
         public UInt16 ReadData(ref Byte[] buffer, UInt16 offset, UInt16 num_bytes)
         {
-            return this.serial_buffer.read(ref buffer, (Int32)offset, (Int32)num_bytes);
+            return this.serial_buffer.read(ref buffer, offset, num_bytes);
         }
 
         public void Send(Byte[] buffer)
@@ -213,21 +213,18 @@ namespace CommInterfaces
         /// </summary>
         private void comPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            int numBytesToRead = 0;
-            int numBytesRead = 0;
             // Sampled once; bytes that arrive later are read by a later event.
-            numBytesToRead = (int)comPort.BytesToRead;
-            byte[] rxBuffer = new byte[0];
-            Array.Resize<byte>(ref rxBuffer, numBytesToRead);
+            int numBytesToRead = comPort.BytesToRead;
+            byte[] rxBuffer = new byte[numBytesToRead];
             // Read can return fewer bytes than requested, so only numBytesRead bytes are appended.
-            numBytesRead = comPort.Read(rxBuffer, 0, numBytesToRead);
+            int numBytesRead = comPort.Read(rxBuffer, 0, numBytesToRead);
             this.serial_buffer.append(ref rxBuffer, 0, numBytesRead);
             // Local copy so an unsubscribe between the null check and the call cannot leave a null
             // delegate.
             EventHandler handler = DataReceived;
             if (handler != null)
             {
-                handler(this, System.EventArgs.Empty);
+                handler(this, EventArgs.Empty);
             }
         }
 
