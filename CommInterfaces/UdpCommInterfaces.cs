@@ -318,9 +318,7 @@ namespace CommInterfaces
         {
             if (PropertyChanged != null)
             {
-                // Create the arguments for the event
-                PropertyChangedEventArgs args = new PropertyChangedEventArgs(propertyName);
-                PropertyChanged(this, args);
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
 
