@@ -46,7 +46,7 @@ namespace CommExample
             DateTime quiet_until = DateTime.Now.AddSeconds(1);
             while (DateTime.Now < quiet_until)
             {
-                buffer msg = pool.get_msg(5025);
+                buffer msg = pool.get_msg(udp.Port);
                 if (msg == null)
                 {
                     Thread.Sleep(20);
